@@ -40,7 +40,8 @@ public class IikoSinkTests : ILog
     [InlineData(LogEventLevel.Verbose, false, "Warn")]
     [InlineData(LogEventLevel.Debug, false, "Warn")]
     [InlineData(LogEventLevel.Warning, false, "Warn")]
-    [InlineData(LogEventLevel.Fatal, true, "Warn")]
+    [InlineData(LogEventLevel.Fatal, true, "Error")]
+    [InlineData(LogEventLevel.Fatal, false, "Error")]
     public void LevelsMapToHostLogMethods(LogEventLevel level, bool withException, string expected)
     {
         var logger = new LoggerConfiguration().MinimumLevel.Verbose().WriteTo.IikoSink().CreateLogger();
@@ -49,6 +50,6 @@ public class IikoSinkTests : ILog
         logger.Write(level, exception, "m");
 
         Assert.Equal(new[] { expected + " m" }, _entries);
-        Assert.Same(level == LogEventLevel.Error ? exception : null, _exception);
+        Assert.Same(level >= LogEventLevel.Error ? exception : null, _exception);
     }
 }

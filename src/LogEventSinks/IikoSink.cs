@@ -21,21 +21,20 @@ namespace Plugin.Extension.LogEventSinks
             var renderedMessage = logEvent.RenderMessage(_formatProvider);
 
             // This check must stay before the plain Error branch, otherwise errors would lose
-            // their exception in the host log.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // their exception in the host log. Fatal is logged as Error too.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 Resto.Front.Api.PluginContext.Log.Error(renderedMessage, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 Resto.Front.Api.PluginContext.Log.Error(renderedMessage);
                 return;
             }
 
-            // Only Information maps to Info; Verbose, Debug, Warning and Fatal all fall through to
-            // Warn, so Fatal is never logged as Error.
+            // Only Information maps to Info; Verbose, Debug and Warning all fall through to Warn.
             if (logEvent.Level == LogEventLevel.Information)
             {
                 Resto.Front.Api.PluginContext.Log.Info(renderedMessage);
